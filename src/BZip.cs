@@ -11,7 +11,7 @@ namespace ZipXmlSerial
         /// </summary>
         public byte[] BZipCompress(byte[] input)
         {
-            int buffSize = 1024 * 2;
+            int level = 9;
             if (input == null) { throw new ArgumentNullException("null input"); }
             try
             {
@@ -19,7 +19,7 @@ namespace ZipXmlSerial
                 {
                     using (MemoryStream m_BufferStream = new MemoryStream(input))
                     {
-                        BZip2.Compress(m_BufferStream, m_OutStream, true, buffSize);
+                        BZip2.Compress(m_BufferStream, m_OutStream, true, level);
                     }
                     return m_OutStream.ToArray();
                 }
